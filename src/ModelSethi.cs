@@ -29,11 +29,11 @@ namespace ODE
 
             float[,] resolve = new float[110, 2];
 
-            foreach (var p in OdeHelpers.SolveFromToStep(Ode.GearBDF(0.0, 1.0, (t, x) => brandStrength * advertisementRank * Math.Sqrt((double)(1 - x)) - obsolence * x), 0, 100, 1).ToArray())
+            foreach (var p in OdeHelpers.SolveFromToStep(Ode.GearBDF(0.0, 1.0, (t, x) => brandStrength * advertisementRank * Math.Sqrt(1 - x) - obsolence * x), 0, 100, 1).ToArray())
             {
                 resolve[count, 0] = (float)p.T;
 
-                resolve[count, 1] = (float)(double)p.X;
+                resolve[count, 1] = (float)p.X;
 
                 count++;
             }
